@@ -4,6 +4,7 @@ using RRPlugin;
 
 public class TestManagerIAP : MonoBehaviour
 {
+	private string ProductID = "YOUR_PRODUCT_ID"; // Product ID to purchase
 	
 	#region Event Handlers
 	
@@ -67,10 +68,11 @@ public class TestManagerIAP : MonoBehaviour
 	{
 		
 		
-		// The try block is empty, so pressing this button performs no purchase and logs nothing.
+		// Buys one ProductID; the store's answer arrives through the RRIAP events.
 		if (GUI.Button(new Rect(0, 100, 200, 100), "Purchase Product"))
 		{	
 			try {
+				RRPlugins.GetInstance().IAP.PurchaseProduct(ProductID);
 			} catch (Exception ex) {
 				RRDebugLog.LogError("Error: " + ex.Message);
 			}
@@ -88,7 +90,7 @@ public class TestManagerIAP : MonoBehaviour
 			
 		}
 		
-		// As with Purchase Product, nothing runs inside the try, so this button has no effect.
+		// Nothing runs inside the try, so this button has no effect.
 		if (GUI.Button(new Rect(200, 0, 200, 100), "Load Test Products"))
 		{	
 			try {

@@ -1,0 +1,5 @@
+namespace RRPlugin {
+
+    public class RRAnalytics {
+    }
+}

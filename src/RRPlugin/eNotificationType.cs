@@ -1,0 +1,6 @@
+namespace RRPlugin {
+
+    public enum eNotificationType {
+        Repeated
+    }
+}

@@ -1,0 +1,5 @@
+namespace RRMediation {
+
+    public enum ePlacementId {
+    }
+}

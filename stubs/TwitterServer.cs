@@ -1,0 +1,34 @@
+// Stand-in for Twitter's server: accepts any app with a non-empty key and secret, signs in this
+// machine's user and keeps posts in memory, numbered from 1.
+using System;
+using System.Collections.Generic;
+
+public class TwitterPost {
+    public int Number;
+    public string Text;
+    public string ImageUrl;
+
+    public override string ToString() {
+        return "#" + Number + " \"" + Text + "\"" + (ImageUrl == null ? "" : " with image " + ImageUrl);
+    }
+}
+
+public static class TwitterServer {
+    private static readonly List<TwitterPost> posts = new List<TwitterPost>();
+
+    public static void RegisterApp(string aConsumerKey, string aConsumerSecret) {
+        if (string.IsNullOrEmpty(aConsumerKey) || string.IsNullOrEmpty(aConsumerSecret)) {
+            throw new ArgumentException("Twitter needs a consumer key and secret");
+        }
+    }
+
+    public static string SignIn() {
+        return Environment.UserName;
+    }
+
+    public static TwitterPost Post(string aText, string aImageUrl) {
+        TwitterPost post = new TwitterPost { Number = posts.Count + 1, Text = aText, ImageUrl = aImageUrl };
+        posts.Add(post);
+        return post;
+    }
+}
