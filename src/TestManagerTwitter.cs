@@ -98,9 +98,7 @@ public class TestManagerTwitter : MonoBehaviour
 		if (GUI.Button(new Rect(200, 0, 200, 100), "Perform Get Request"))
 		{
 			try{
-				// Despite the button label, this posts a status update with fixed text rather than
-				// a GET request.
-				RRPlugins.GetInstance().Twitter.PostStatusUpdate("Test Message");
+				RRPlugins.GetInstance().Twitter.PerformGetRequest("statuses/user_timeline");
 				
 			} catch (Exception ex){
 				RRDebugLog.LogError("Error: " + ex.Message);

@@ -1,5 +1,5 @@
 // Stand-in for Twitter's server: accepts any app with a non-empty key and secret, signs in this
-// machine's user and keeps posts in memory, numbered from 1.
+// machine's user and keeps posts in memory, numbered from 1; a GET of the user's timeline lists them.
 using System;
 using System.Collections.Generic;
 
@@ -30,5 +30,12 @@ public static class TwitterServer {
         TwitterPost post = new TwitterPost { Number = posts.Count + 1, Text = aText, ImageUrl = aImageUrl };
         posts.Add(post);
         return post;
+    }
+
+    public static string Get(string aPath) {
+        if (aPath != "statuses/user_timeline") {
+            throw new ArgumentException("Twitter has no request " + aPath);
+        }
+        return string.Join(", ", posts);
     }
 }

@@ -55,7 +55,8 @@ public class ScreenTests {
         AssertInOrder(Run(0, "TestManagerTwitter", "Login", "Initialize", "Login", "Text Post", "Image Post", "Perform Get Request", "Logout", "Text Post"),
             "Twitter login failed: Twitter is not initialized", "Twitter successfully initialized",
             "Username: " + Environment.UserName, "Twitter Logged In: True", "\"Test Message 0\"",
-            "\"Test Message\" with image http://images.example/uploads/about_300.jpg", "\"Test Message\"" + Environment.NewLine,
+            "\"Test Message\" with image http://images.example/uploads/about_300.jpg",
+            "\"Test Message 0\", #2 \"Test Message\" with image http://images.example/uploads/about_300.jpg" + Environment.NewLine,
             "Twitter Logged In: False", "On request did fail - Error: Not logged in");
     }
 

@@ -53,5 +53,16 @@ namespace RRPlugin {
             }
             OnRequestDidFinishEvent?.Invoke(TwitterServer.Post(aMessage, aImageUrl));
         }
+
+        /// <summary>
+        /// Throws an ArgumentException when the server has no such request.
+        /// </summary>
+        public void PerformGetRequest(string aPath) {
+            if (!IsLoggedIn()) {
+                OnRequestDidFailEvent?.Invoke("Not logged in to Twitter");
+                return;
+            }
+            OnRequestDidFinishEvent?.Invoke(TwitterServer.Get(aPath));
+        }
     }
 }
