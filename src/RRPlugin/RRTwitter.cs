@@ -47,22 +47,28 @@ namespace RRPlugin {
         /// The server keeps the image's URL; nothing is downloaded.
         /// </summary>
         public void PerformImagePostRequest(string aMessage, string aImageUrl) {
-            if (!IsLoggedIn()) {
-                OnRequestDidFailEvent?.Invoke("Not logged in to Twitter");
-                return;
+            if (CanRequest()) {
+                OnRequestDidFinishEvent?.Invoke(TwitterServer.Post(aMessage, aImageUrl));
             }
-            OnRequestDidFinishEvent?.Invoke(TwitterServer.Post(aMessage, aImageUrl));
         }
 
         /// <summary>
         /// Throws an ArgumentException when the server has no such request.
         /// </summary>
         public void PerformGetRequest(string aPath) {
+            if (CanRequest()) {
+                OnRequestDidFinishEvent?.Invoke(TwitterServer.Get(aPath));
+            }
+        }
+
+        /// <summary>
+        /// Raises OnRequestDidFailEvent when logged out.
+        /// </summary>
+        private bool CanRequest() {
             if (!IsLoggedIn()) {
                 OnRequestDidFailEvent?.Invoke("Not logged in to Twitter");
-                return;
             }
-            OnRequestDidFinishEvent?.Invoke(TwitterServer.Get(aPath));
+            return IsLoggedIn();
         }
     }
 }
